@@ -9,8 +9,8 @@ namespace Tests
 {
     public class ContainerApiTests
     {
-        static ContainerApi Api(string password = StandIn.Password)
-            => new ContainerApi(new Configuration { BasePath = StandIn.Server.ApiUrl, Username = StandIn.User, Password = password });
+        static ContainerApi Api(string password = null)
+            => new ContainerApi(new Configuration { BasePath = StandIn.Server.ApiUrl, Username = StandIn.User, Password = password ?? StandIn.Password });
 
         [Fact]
         public void CompanyListingHonoursOffsetLimitAndFormat()

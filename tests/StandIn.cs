@@ -15,8 +15,8 @@ namespace Tests
     /// </summary>
     static class StandIn
     {
-        internal const string User = "alice";
-        internal const string Password = "secret";
+        internal static readonly string User = "alice";
+        internal static readonly string Password = "secret";
         internal static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
         internal static readonly FileExchangeServer Server = Start();
 

@@ -9,6 +9,7 @@ using NLog.Extensions.Logging;
 using Gartenia.Tools.TachoSync.Models;
 using System.Reflection;
 using System.ServiceProcess;
+using Directory = System.IO.Directory;
 
 namespace Gartenia.Tools.TachoSync.Service
 {

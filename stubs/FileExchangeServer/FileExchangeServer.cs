@@ -26,6 +26,7 @@ namespace Stubs
         const int RefreshTokenLifetime = 1800;
 
         readonly HttpListener listener = new HttpListener();
+        readonly object gate = new object();
         readonly string dataFolder;
         readonly IDictionary<string, string> users;
         readonly ConcurrentDictionary<string, DateTime> accessTokens = new ConcurrentDictionary<string, DateTime>();
@@ -55,7 +56,8 @@ namespace Stubs
             this.users = users;
             ApiUrl = $"http://127.0.0.1:{port}{ApiPath}";
             AuthUrl = $"http://127.0.0.1:{port}/realms/main";
-            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            // Any host, so that a request sent to it as a proxy for another host is answered too.
+            listener.Prefixes.Add($"http://*:{port}/");
         }
 
         public void Start()
@@ -97,7 +99,11 @@ namespace Stubs
                 }
                 else
                 {
-                    Api(request, response, path.Substring(ApiPath.Length));
+                    // One call at a time, so that a listing never reads a file being stored.
+                    lock (gate)
+                    {
+                        Api(request, response, path.Substring(ApiPath.Length));
+                    }
                 }
             }
             catch (Exception e)

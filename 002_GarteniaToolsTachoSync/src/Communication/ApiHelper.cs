@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Reflection;
@@ -17,7 +18,7 @@ namespace Gartenia.Tools.TachoSync.Communication
         {
             var apiConfiguration = new Configuration
             {
-                BasePath = "https://api.fileexchange.example/FileExchange.rest/v2/",
+                BasePath = Environment.GetEnvironmentVariable("FILEEXCHANGE_API_URL") ?? "https://api.fileexchange.example/FileExchange.rest/v2/",
                 UserAgent = UserAgent,
                 DefaultHeaders = new Dictionary<string, string> { { "X-ClientId", "YOUR_CLIENT_ID" } }
             };

@@ -72,7 +72,7 @@ namespace Gartenia.Tools.TachoSync.Models
         private Token RefreshToken(Token token, ProxySettings proxySettings)
         {
 
-            var client = new RestClient("https://auth.fileexchange.example/realms/main");
+            var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main");
             var request = new RestRequest("/protocol/openid-connect/token", Method.POST);
             request.AddHeader("content-type", "application/x-www-form-urlencoded");
             request.AddParameter("application/x-www-form-urlencoded", "grant_type=refresh_token" +
@@ -100,7 +100,7 @@ namespace Gartenia.Tools.TachoSync.Models
                                                                       "&client_id=YOUR_CLIENT_ID" +
                                                                       "&password=" + Uri.EscapeDataString(password ?? string.Empty) +
                                                                       "&username=" + Uri.EscapeDataString(username ?? string.Empty), ParameterType.RequestBody);
-            var client = new RestClient("https://auth.fileexchange.example/realms/main") { Proxy = (WebProxy)proxySettings };
+            var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main") { Proxy = (WebProxy)proxySettings };
             var response = client.Execute(request);
 
             var tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);

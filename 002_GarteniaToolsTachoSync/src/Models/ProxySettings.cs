@@ -80,7 +80,7 @@ namespace Gartenia.Tools.TachoSync.Models
                 var handler = new HttpClientHandler { Proxy =  (WebProxy) this};
                 using (var client = new HttpClient(handler))
                 {
-                    var result = client.GetAsync("https://api.fileexchange.example/FileExchange.rest/v2/version").GetAwaiter().GetResult();
+                    var result = client.GetAsync((Environment.GetEnvironmentVariable("FILEEXCHANGE_API_URL") ?? "https://api.fileexchange.example/FileExchange.rest/v2/") + "version").GetAwaiter().GetResult();
                     // The request carries no credentials, so 401 Unauthorized proves the service
                     // answered through the proxy.
                     return result.StatusCode == HttpStatusCode.Unauthorized;

@@ -30,7 +30,7 @@ namespace Gartenia.Tools.TachoSync.Models
                     request.AddParameter("application/x-www-form-urlencoded", "grant_type=refresh_token" +
                                                                               "&client_id=YOUR_CLIENT_ID" +
                                                                               "&refresh_token=" + RefreshToken, ParameterType.RequestBody);
-                    var client = new RestClient("https://auth.fileexchange.example/realms/main");
+                    var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main");
                     var response = client.Execute(request);
 
                     var tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);

@@ -20,6 +20,10 @@ namespace Tests
         internal static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
         internal static readonly FileExchangeServer Server = Start();
 
+        // What Answering accepts stays open until the test run is over, so that no garbage
+        // collection closes a connection that is left without an answer.
+        static readonly List<TcpClient> Accepted = new List<TcpClient>();
+
         static FileExchangeServer Start()
         {
             var server = new FileExchangeServer(FreePort(), DataFolder, new Dictionary<string, string> { { User, Password } });
@@ -67,6 +71,7 @@ namespace Tests
             Task.Run(() =>
             {
                 var client = listener.AcceptTcpClient();
+                lock (Accepted) Accepted.Add(client);
                 var stream = client.GetStream();
                 stream.Read(new byte[8192], 0, 8192);
                 if (rawReply != null)

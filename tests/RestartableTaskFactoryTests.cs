@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Gartenia.Api.FileExchange.Client.Client;
@@ -31,6 +32,22 @@ namespace Tests
             Assert.Equal("value", result);
             Assert.Equal(2, calls);
             Assert.True(stopwatch.Elapsed >= TimeSpan.FromSeconds(0.9));
+        }
+
+        [Fact]
+        public async Task RetriesRunInOneTaskInsteadOfANewBlockingTaskEach()
+        {
+            var tasks = new System.Collections.Generic.List<int?>();
+
+            var result = await RestartableTaskFactory<string>.Start(() =>
+            {
+                tasks.Add(Task.CurrentId);
+                return tasks.Count < 3 ? throw TooManyRequests("0") : "value";
+            }, new CommonParameters(null, "test", CancellationToken.None));
+
+            // The first attempt's task, then one for all retries.
+            Assert.Equal("value", result);
+            Assert.Equal(2, tasks.Distinct().Count());
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace Gartenia.Tools.TachoSync
                 {
                     return null;
                 }
-                return Task.Factory.StartNew<T>(() =>
+                Func<T> attempt = () =>
                 {
                     if (commons.CancellationToken.IsCancellationRequested)
                     {
@@ -44,7 +44,7 @@ namespace Gartenia.Tools.TachoSync
                         // seconds when no usable Retry-After is present. Cancellation ends the
                         // wait early without throwing.
                         DelayAsync(TimeSpan.FromSeconds(retryAfterInSeconds + 1), commons.CancellationToken).GetAwaiter().GetResult();
-                        // Null marks the attempt as failed, so BuildChild starts another one.
+                        // Null marks the attempt as failed, so BuildChild runs another one.
                         // Because null means retry, a function that legitimately returns null is
                         // called again until cancelled.
                         return null;
@@ -58,28 +58,28 @@ namespace Gartenia.Tools.TachoSync
                     }
                     catch
                     {
-                        // Any other exception propagates, and BuildChild's read of Result then
-                        // rethrows it wrapped in an AggregateException.
+                        // Any other exception propagates and ends the retries; of the first
+                        // attempt, BuildChild's read of Result rethrows it wrapped in an
+                        // AggregateException.
                         throw;
                     }
-                }, TaskCreationOptions.AttachedToParent).ContinueWith<T>(t => BuildChild(t, function, commons), TaskContinuationOptions.AttachedToParent).GetAwaiter().GetResult();
+                };
+                return Task.Factory.StartNew<T>(attempt, TaskCreationOptions.AttachedToParent).ContinueWith<T>(t => BuildChild(t, attempt, commons), TaskContinuationOptions.AttachedToParent).GetAwaiter().GetResult();
             }, TaskCreationOptions.AttachedToParent);
         }
 
-        private static T BuildChild(Task<T> predecessor, Func<T> function, CommonParameters commons)
+        private static T BuildChild(Task<T> predecessor, Func<T> attempt, CommonParameters commons)
         {
-            // Each retry is a fresh task that the current one blocks on, so the chain of blocked
-            // threads grows by one per failed attempt.
-            if (predecessor.Result == null)
+            // Each retry runs on this thread after the one before it, so no chain of blocked
+            // threads builds up however often an attempt fails.
+            var result = predecessor.Result;
+            // Once cancellation is requested, null is returned to the caller instead of
+            // retrying.
+            while (result == null && !commons.CancellationToken.IsCancellationRequested)
             {
-                // Once cancellation is requested, null is returned to the caller instead of
-                // retrying.
-                if (!commons.CancellationToken.IsCancellationRequested)
-                {
-                    return Start(function, commons).GetAwaiter().GetResult();
-                }
+                result = attempt();
             }
-            return predecessor.Result;
+            return result;
         }
 
 		private static async Task DelayAsync(TimeSpan delay, CancellationToken cancellationToken)

@@ -1,6 +1,9 @@
 using System;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Tls1_2Check {
     /// <summary>
@@ -36,10 +39,19 @@ namespace Tls1_2Check {
                         var response = client.GetAsync("https://demo.docusign.net/restapi/v2.1").GetAwaiter().GetResult();
                         Console.WriteLine("Your system is correctly configured to use TLS 1.2 as default.");
                     }
+                    catch (TaskCanceledException) {
+                        // HttpClient reports its timeout as a cancellation.
+                        Console.WriteLine("The test server did not answer in time; the TLS test could not be completed.");
+                    }
                     catch (HttpRequestException exception) {
-                        // Only a wrapped inner exception is reported as a TLS problem; without
-                        // one, nothing is printed and the user goes straight to the exit prompt.
-                        if (exception.InnerException != null) {
+                        // A failed name resolution or connection says nothing about TLS. Any other
+                        // wrapped inner exception is reported as a TLS problem; without one,
+                        // nothing is printed and the user goes straight to the exit prompt.
+                        var webException = exception.InnerException as WebException;
+                        if (exception.InnerException is SocketException || webException?.Status == WebExceptionStatus.NameResolutionFailure || webException?.Status == WebExceptionStatus.ConnectFailure) {
+                            Console.WriteLine("The test server could not be reached (" + exception.InnerException.Message + "); the TLS test could not be completed.");
+                        }
+                        else if (exception.InnerException != null) {
                             // Call Failed
                             Console.WriteLine("Your OS is not configured to use TLS 1.2 as default.");
                             Console.WriteLine("This application is build against .net Framework 4.7.1");

@@ -67,12 +67,12 @@ namespace Gartenia.Tools.TachoSync.Models
         }
 
         /// <summary>
-        /// Unlike GetAuthToken, this request does not use the proxy settings.
+        /// Like GetAuthToken, this request uses the proxy settings.
         /// </summary>
         private Token RefreshToken(Token token, ProxySettings proxySettings)
         {
 
-            var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main");
+            var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main") { Proxy = (WebProxy)proxySettings };
             var request = new RestRequest("/protocol/openid-connect/token", Method.POST);
             request.AddHeader("content-type", "application/x-www-form-urlencoded");
             request.AddParameter("application/x-www-form-urlencoded", "grant_type=refresh_token" +
@@ -81,10 +81,17 @@ namespace Gartenia.Tools.TachoSync.Models
             var response = client.Execute(request);
 
             // An error reply still deserializes; the token then has a null access token and zero
-            // lifetimes.
-            var tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);
+            // lifetimes, as it has after an empty or unparsable reply.
+            TokenResponse tokenResponse = null;
+            try
+            {
+                tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);
+            }
+            catch (JsonException)
+            {
+            }
 
-            token = new Token(tokenResponse);
+            token = new Token(tokenResponse ?? new TokenResponse());
             return token;
         }
 
@@ -103,9 +110,17 @@ namespace Gartenia.Tools.TachoSync.Models
             var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main") { Proxy = (WebProxy)proxySettings };
             var response = client.Execute(request);
 
-            var tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);
+            // An empty or unparsable reply gives a token without an access token, as a refusal does.
+            TokenResponse tokenResponse = null;
+            try
+            {
+                tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);
+            }
+            catch (JsonException)
+            {
+            }
 
-            var token = new Token(tokenResponse);
+            var token = new Token(tokenResponse ?? new TokenResponse());
             return token;
         }
 

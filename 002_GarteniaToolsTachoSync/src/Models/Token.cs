@@ -15,7 +15,7 @@ namespace Gartenia.Tools.TachoSync.Models
         private string accessToken;
         /// <summary>
         /// A refresh runs when the access token has expired but the refresh token is still valid;
-        /// if the reply has no access token the stored one becomes null.
+        /// if the reply has no access token, or is empty or unparsable, the stored one becomes null.
         /// </summary>
         public string AccessToken 
         {
@@ -33,9 +33,17 @@ namespace Gartenia.Tools.TachoSync.Models
                     var client = new RestClient(Environment.GetEnvironmentVariable("FILEEXCHANGE_AUTH_URL") ?? "https://auth.fileexchange.example/realms/main");
                     var response = client.Execute(request);
 
-                    var tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);
+                    // An empty or unparsable reply counts as a reply without an access token.
+                    TokenResponse tokenResponse = null;
+                    try
+                    {
+                        tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(response.Content);
+                    }
+                    catch (JsonException)
+                    {
+                    }
 
-                    this.accessToken = tokenResponse.AccessToken;
+                    this.accessToken = tokenResponse?.AccessToken;
                     if (this.accessToken != null)
                     {
                         ExpiresIn = tokenResponse.ExpiresIn;

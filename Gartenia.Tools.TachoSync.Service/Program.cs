@@ -82,7 +82,7 @@ namespace Gartenia.Tools.TachoSync.Service
 
             // TransactedInstaller rolls back both child installers if either fails, so a partial
             // install is not left behind.
-            var installer = new TransactedInstaller
+            return new TransactedInstaller
             {
                 Installers =
                 {
@@ -93,8 +93,6 @@ namespace Gartenia.Tools.TachoSync.Service
                 Context = new InstallContext(null, arguments),
                 
             };
-
-            return installer;
         }
 
 

@@ -36,7 +36,7 @@ namespace Tls1_2Check {
                 using (var client = new HttpClient()) {
                     try {
                         // using a valid url
-                        var response = client.GetAsync("https://demo.docusign.net/restapi/v2.1").GetAwaiter().GetResult();
+                        client.GetAsync("https://demo.docusign.net/restapi/v2.1").GetAwaiter().GetResult();
                         Console.WriteLine("Your system is correctly configured to use TLS 1.2 as default.");
                     }
                     catch (TaskCanceledException) {
@@ -56,8 +56,7 @@ namespace Tls1_2Check {
                             Console.WriteLine("Your OS is not configured to use TLS 1.2 as default.");
                             Console.WriteLine("This application is build against .net Framework 4.7.1");
 
-                            string error = "Please consult: https://docs.microsoft.com/en-us/dotnet/framework/network-programming/tls";
-                            Console.WriteLine(error);
+                            Console.WriteLine("Please consult: https://docs.microsoft.com/en-us/dotnet/framework/network-programming/tls");
                         }
                     }
                 }

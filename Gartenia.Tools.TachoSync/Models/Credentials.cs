@@ -91,8 +91,7 @@ namespace Gartenia.Tools.TachoSync.Models
             {
             }
 
-            token = new Token(tokenResponse ?? new TokenResponse());
-            return token;
+            return new Token(tokenResponse ?? new TokenResponse());
         }
 
         /// <summary>
@@ -120,8 +119,7 @@ namespace Gartenia.Tools.TachoSync.Models
             {
             }
 
-            var token = new Token(tokenResponse ?? new TokenResponse());
-            return token;
+            return new Token(tokenResponse ?? new TokenResponse());
         }
 
         private bool CheckHealth()
@@ -141,7 +139,7 @@ namespace Gartenia.Tools.TachoSync.Models
 
                 // A one-second timeout keeps the check short; a slow service reports as unhealthy.
                 apiConfiguration.Timeout = 1000;
-                var _ = new HealthApi(apiConfiguration).Health();
+                new HealthApi(apiConfiguration).Health();
                 return true;
             }
             catch (ApiException ae)

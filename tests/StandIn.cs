@@ -4,7 +4,10 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
+using Gartenia.Api.FileExchange.Client.Api;
+using Gartenia.Api.FileExchange.Client.Client;
 using Stubs;
 
 namespace Tests
@@ -30,6 +33,11 @@ namespace Tests
             server.Start();
             Environment.SetEnvironmentVariable("FILEEXCHANGE_API_URL", server.ApiUrl);
             Environment.SetEnvironmentVariable("FILEEXCHANGE_AUTH_URL", server.AuthUrl);
+            // The first request of a run is slow while both sides compile, and under Mono a
+            // synchronous request waits for a free pool thread; a warm start and enough threads keep
+            // the one-second health check of the tests from timing out.
+            ThreadPool.SetMinThreads(16, 16);
+            new HealthApi(new Configuration { BasePath = server.ApiUrl, Username = User, Password = Password }).Health();
             return server;
         }
 

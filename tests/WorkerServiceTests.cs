@@ -46,13 +46,15 @@ namespace Tests
             var uploadFolder = ContainerTransferTests.NewFolder();
             File.WriteAllText(Path.Combine(uploadFolder, "up.ddd"), "up");
             var account = ContainerTransferTests.Account(StandIn.Password, company, downloadFolder, uploadFolder, fallbackCompany);
-            new Settings { AccountSettings = new List<TachoSyncAccountSettings> { account } }.Save();
+            // A short interval, so that an account skipped by a slow first health check is taken
+            // up again at the next tick.
+            new Settings { UpdateInterval = TimeSpan.FromSeconds(1), AccountSettings = new List<TachoSyncAccountSettings> { account } }.Save();
             var loggerFactory = new RecordingLoggerFactory();
             var worker = new WorkerService(loggerFactory);
 
             await worker.StartAsync(CancellationToken.None);
             var stopwatch = Stopwatch.StartNew();
-            while (loggerFactory.Messages.Count(m => m.EndsWith("downloaded") || m.EndsWith("uploaded")) < 2 && stopwatch.Elapsed < TimeSpan.FromSeconds(30))
+            while (!(loggerFactory.Messages.Any(m => m.EndsWith("downloaded")) && loggerFactory.Messages.Any(m => m.EndsWith("uploaded"))) && stopwatch.Elapsed < TimeSpan.FromSeconds(30))
             {
                 await Task.Delay(100);
             }
